@@ -226,7 +226,7 @@ class rpgadv1
         Console.ReadLine();
         Console.WriteLine("女王\n「やりましたね！{0}！」", me_name);
         Console.ReadLine();
-        Console.WriteLine("{0}\n「おっ.. おめでとう！{0}！」", me_name);
+        Console.WriteLine("{0}\n「おっ.. おめでとう！{1}！」", eneA_name, me_name);
         Console.ReadLine();
         Console.WriteLine("{0}\n「ありがとう！女王様！{1}！これも全部みんなのおかげだよ！」", me_name, eneA_name);
         Console.ReadLine();
@@ -846,8 +846,8 @@ class rpgadv1
     }
 
     /// <summary>
-    /// Buying only deducts money and sets the wepon flag. Buying the same thing again charges
-    /// again.
+    /// Buying only deducts money and sets the wepon flag and preFlg, which unlocks battle and the
+    /// item shop. Buying the same thing again charges again.
     /// </summary>
     public void WeponShop()
     {
@@ -878,6 +878,7 @@ class rpgadv1
                     {
                         me_money = me_money - wepon1_hm;
                         wepon1_flg = true;
+                        preFlg = true;
                         Console.WriteLine("{0}を買いました", wepon1_name);
                         Console.ReadLine();
                     }
@@ -896,6 +897,7 @@ class rpgadv1
                     {
                         me_money = me_money - wepon2_hm;
                         wepon2_flg = true;
+                        preFlg = true;
                         Console.WriteLine("{0}を買いました", wepon2_name);
                         Console.ReadLine();
                     }
