@@ -472,7 +472,7 @@ class rpgadv1
             }
 
             //ゲームオーバー時
-            if (me_hp <= 0)
+            while (me_hp <= 0)
             {
                 Console.WriteLine("■{0}は力尽きた", me_name);
                 Console.WriteLine();
@@ -489,8 +489,8 @@ class rpgadv1
                 switch (Sbattle)
                 {
                     case "1":
-                        // Called from inside this loop. When it returns, the battle loop carries
-                        // on with the state as it is.
+                        // Called from inside this loop. It does not return, as house_main never
+                        // does.
                         main1.Main();
                         break;
                     case "2":
@@ -499,8 +499,7 @@ class rpgadv1
                         // ending() ends the process, so nothing after this runs.
                         ending();
                         break;
-                    // Any other answer repeats the loop, and the game-over check runs again on the
-                    // next round.
+                    // Any other answer shows the game-over prompt again.
                     default:
                         break;
                 }
@@ -981,7 +980,7 @@ class rpgadv1
         {
             // Checks the total before changing anything. Example: 3 potions at 30 costs 90, and
             // 100 money leaves 10.
-            if (me_money - item_hm * Kbuy >= 0)
+            if (me_money - (long)item_hm * Kbuy >= 0)
             {
                 // item_hm is overwritten with the total here, so it is reset to 0 below. Callers
                 // must reload the unit price before every purchase.

@@ -28,12 +28,13 @@ public class GameTests
     static string Enters(int count) => string.Concat(Enumerable.Repeat("\n", count));
 
     // One game from the title: skip the tutorial, status, buy the short sword, then lose to the dragon.
+    // A wrong answer to the retry prompt must ask again, not let the dead player fight on.
     static string LosingGame(string retryAnswer) =>
         Enters(4) + "\n\n勇者\n" + Enters(19) + "2\n" + "3\n\n" + "2\n2\n2\n\n9\n\n" +
         "1\n3\n1\n\n" + "1\n\n1\n\n" + retryAnswer + "\n";
 
     [Fact]
-    public async Task Start_PlaysLosesRetriesFreshAndEndsWithGameOverText()
+    public async Task Start_PlaysLosesAsksAgainRetriesFreshAndEndsWithGameOverText()
     {
         var start = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "rpgadv1.dll"))
         {
@@ -43,7 +44,7 @@ public class GameTests
             StandardOutputEncoding = Encoding.UTF8,
         };
         using var process = Process.Start(start);
-        process.StandardInput.Write(LosingGame("1") + LosingGame("2") + "\n");
+        process.StandardInput.Write(LosingGame("x\n1") + LosingGame("2") + "\n");
         process.StandardInput.Close();
         // A wrong script leaves the menus looping forever: stop reading at a minute or a megabyte.
         var output = new StringBuilder();
@@ -71,7 +72,7 @@ public class GameTests
         Assert.Contains("ショートソードを買いました", text);
         Assert.Equal(2, text.Split("◆僕のRPGがこんなに華やかなわけがない！").Length - 1);
         Assert.Equal(2, text.Split("勇者のHP：10\n敵のHP：20").Length - 1);
-        Assert.Equal(2, text.Split("***** GAME OVER *****").Length - 1);
+        Assert.Equal(3, text.Split("***** GAME OVER *****").Length - 1);
         Assert.Contains("残念ながら、ゲームオーバーとなりました", text);
     }
 
