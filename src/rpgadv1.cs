@@ -984,7 +984,8 @@ class rpgadv1
             {
                 // item_hm is overwritten with the total here, so it is reset to 0 below. Callers
                 // must reload the unit price before every purchase.
-                me_money = me_money - (item_hm = item_hm * Kbuy);
+                item_hm = item_hm * Kbuy;
+                me_money = me_money - item_hm;
                 item_kazu = item_kazu + Kbuy;
                 Console.WriteLine("{0}を{1}個買いました", item_name, Kbuy);
                 Console.ReadLine();
