@@ -371,8 +371,7 @@ class rpgadv1
                             me_hp = me_hp + 5;
                             if (me_hp > me_hcap)
                             {
-                                int calculation1 = me_hp - me_hcap;
-                                me_hp = me_hp - calculation1;
+                                me_hp = me_hcap;
                             }
                             cal2 = me_hp;
                             cal3 = cal2 - cal1;
