@@ -67,8 +67,6 @@ class rpgadv1
 
     /// <summary>
     /// Set by each ene*_change before battle1 runs. When true, the player may flee that fight.
-    /// battle1 declares a local of the same name, so this field is only reached there as
-    /// this.escFlg.
     /// </summary>
     public bool escFlg = true; //逃げてもいい戦闘かのフラグ
 
@@ -302,9 +300,9 @@ class rpgadv1
         // Reset at the start of every fight, so a defeat always leads to the game-over text in
         // ending().
         clearFlg = false;
-        // This local means "skip the enemy's turn this round" (bad input, no potion, fight can't
-        // be fled). It is cleared at the top of every round and is separate from this.escFlg.
-        Boolean escFlg = false;
+        // Skips the enemy's turn this round (bad input, no potion, fight can't be fled). It is
+        // cleared at the top of every round.
+        Boolean skipFlg = false;
 
         Console.WriteLine();
         Console.WriteLine("■{0}が現れた！", ene_name);
@@ -315,7 +313,7 @@ class rpgadv1
         do
         {
             // Reset each round, so a wasted turn never carries over to the next one.
-            escFlg = false;
+            skipFlg = false;
 
             //何も起きてない時
             Console.WriteLine("--------------------");
@@ -357,7 +355,7 @@ class rpgadv1
                             {
                                 // Trying to use a potion you don't have costs no turn, because the
                                 // enemy attack is skipped.
-                                escFlg = true;
+                                skipFlg = true;
                                 Console.WriteLine("{0}を所持していない！", item1_name);
                                 Console.ReadLine();
                                 Console.WriteLine();
@@ -383,7 +381,7 @@ class rpgadv1
 
 
                         default:
-                            escFlg = true;
+                            skipFlg = true;
                             Console.WriteLine("女王「ちゃんと選択してくださいね？」");
                             Console.ReadLine();
                             Console.WriteLine();
@@ -396,7 +394,7 @@ class rpgadv1
                     // 51) mean a successful escape.
                     Random rnd = new Random();
                     var ran = rnd.Next(51);
-                    if (this.escFlg == true && ran >= 20)
+                    if (escFlg == true && ran >= 20)
                     {
                         Console.WriteLine("上手く逃げ切れた！");
                         Console.ReadLine();
@@ -408,21 +406,21 @@ class rpgadv1
                         Console.WriteLine("逃げられなかった！");
                         Console.ReadLine();
                     }
-                    // For fights that can't be fled, the local flag is set so the refusal doesn't
-                    // also hand the enemy a free attack.
-                    if (this.escFlg == false)
+                    // For fights that can't be fled, skipFlg is set so the refusal doesn't also
+                    // hand the enemy a free attack.
+                    if (escFlg == false)
                     {
                         Console.WriteLine("女王\n「この戦いからは逃げられないようです。」");
                         Console.ReadLine();
                         Console.WriteLine();
-                        escFlg = true;
+                        skipFlg = true;
                         break;
                     }
                     break;
 
                 default:
 
-                    escFlg = true;
+                    skipFlg = true;
                     Console.WriteLine("女王\n「ちゃんと選択してくださいね？」");
                     Console.WriteLine();
                     Console.ReadLine();
@@ -462,7 +460,7 @@ class rpgadv1
             }
 
             //敵の攻撃タイム
-            if (end == false && escFlg == false)
+            if (end == false && skipFlg == false)
             {
                 Console.WriteLine("敵の攻撃！{0}に{1}のダメージ！", me_name, ene_atack);
                 Console.ReadLine();
