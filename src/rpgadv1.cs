@@ -12,17 +12,16 @@ class rpgadv1
     //Player ステータス
     public int me_level = 1;     //レベル 
     public int me_atack = 3;     //攻撃力
-    public int me_hp = 10;     //最大HP
+    public int me_hp = 10;     //現在のHP
     /// <summary>
     /// Experience needed for the next level. It doubles on each level-up (3, 6, 12, 24...), and the
     /// surplus experience carries over.
     /// </summary>
     public double me_explange = 3;     //必要経験値
     /// <summary>
-    /// This is the HP cap. me_hp holds the current HP despite the comments. Healing is clamped to
-    /// this value, and a level-up refills me_hp to it.
+    /// This is the HP cap. Healing is clamped to it, and a level-up refills me_hp to it.
     /// </summary>
-    public int me_hcap = 10;       //現在のHP
+    public int me_hcap = 10;       //最大HP
 
 
     //name
